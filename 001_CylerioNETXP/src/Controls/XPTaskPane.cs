@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Cylerio.NETXP.Wrappers.Win32;
+using Cylerio.NETXP.Wrappers;
 using System.Security.Permissions;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
