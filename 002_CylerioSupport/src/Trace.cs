@@ -47,7 +47,7 @@ namespace Cylerio.Support
 			col = new DataColumn("Location",System.Type.GetType("System.String"));
 			col.ColumnMapping = MappingType.Attribute;
 			LogSet.Tables[0].Columns.Add(col);
-			col = new DataColumn("Exception",System.Type.GetType("System.Exception"));
+			col = new DataColumn("Exception",System.Type.GetType("System.String"));
 			col.ColumnMapping = MappingType.Attribute;
 			LogSet.Tables[0].Columns.Add(col);
 			col = new DataColumn("Time",System.Type.GetType("System.DateTime"));
@@ -308,14 +308,15 @@ namespace Cylerio.Support
 			try
 			{
 				if (TraceLog == null)
-					TraceLog = new DataSet();
+					TraceLog = GetSchema();
 
 				// With no file, Init starts a new log and false is returned.
 				if(File.Exists(Application.StartupPath+@"\Trace.logx"))
 				{
 					TraceLog.Clear();
-					// ReadSchema restores the column types from the schema that Save wrote.
-					TraceLog.ReadXml(Application.StartupPath+@"\Trace.logx",XmlReadMode.ReadSchema);
+					// The events are read into the columns that GetSchema built; the schema that Save
+					// wrote is ignored.
+					TraceLog.ReadXml(Application.StartupPath+@"\Trace.logx",XmlReadMode.IgnoreSchema);
 					return true;
 				}
         else
