@@ -28,14 +28,16 @@ namespace Cylerio.Tests
 
 			Trace.Init();
 			Trace.Strace(new StackTrace(true));
-			Trace.AddGeneral("general", "comment");
+			Trace.AddGeneral("say \"hi\" & go", "comment");
+			new XmlDocument().Load(log);
 			Trace.AddCall("Call", "id", "5");
+			Trace.AddAssign("x", null);
 			Trace.AddException(thrown);
 			Trace.AddError("error", "failed", EventPriority.Severe);
 			Trace.End();
 
 			string[] expected = { "Beginning Trace Log", "OS Version", "Application Version", "Trace Event",
-				"general", "Call", "boom", "error", "End of Log" };
+				"say \"hi\" & go", "Call", "x", "boom", "error", "End of Log" };
 			XmlDocument doc = new XmlDocument();
 			doc.Load(log);
 			XmlNodeList events = doc.SelectNodes("/TraceLog/Event");
@@ -43,14 +45,18 @@ namespace Cylerio.Tests
 			for (int i = 0; i < expected.Length; i++)
 				Assert.Equal(expected[i], events[i].Attributes["Message"].Value);
 			Assert.Equal("id,5", events[5].Attributes["Comment"].Value);
-			Assert.Contains("System.InvalidOperationException: boom", events[6].Attributes["Exception"].Value);
+			Assert.Contains("System.InvalidOperationException: boom", events[7].Attributes["Exception"].Value);
 
 			Trace.TraceLog = null;
 			Assert.True(Trace.Load());
 			Assert.Equal(expected.Length, Trace.TraceLog.Tables[0].Rows.Count);
 			for (int i = 0; i < expected.Length; i++)
 				Assert.Equal(expected[i], Trace.TraceLog.Tables[0].Rows[i]["Message"]);
-			Assert.Equal((int)EventPriority.Severe, Convert.ToInt32(Trace.TraceLog.Tables[0].Rows[7]["Priority"]));
+			Assert.Equal((int)EventPriority.Severe, Convert.ToInt32(Trace.TraceLog.Tables[0].Rows[8]["Priority"]));
+
+			File.WriteAllText(log, "not a log");
+			Assert.False(Trace.Load());
+			Assert.Equal(expected.Length, Trace.TraceLog.Tables[0].Rows.Count);
 			File.Delete(log);
 		}
 
@@ -76,12 +82,14 @@ namespace Cylerio.Tests
 			changes = 0;
 			next.Text = new string[] { "text" };
 			Assert.Equal(1, changes);
+			Assert.Equal("11: text", next.ToString());
 		}
 
 		[Fact]
 		public void ParameterDescribesNameAndValue()
 		{
 			Assert.Equal("x=5", Parameter.Describe("x", 5));
+			Assert.Equal("x=", Parameter.Describe("x", null));
 		}
 	}
 }

@@ -13,8 +13,8 @@ namespace Cylerio.Support
     /// <returns></returns>
     public static string Describe(string paramname, object paramvalue)
 		{
-      // A null paramvalue throws here. With "x" and 5 the result is "x=5".
-      return paramname + "=" + paramvalue.ToString();
+      // With "x" and 5 the result is "x=5"; a null paramvalue gives "x=".
+      return paramname + "=" + paramvalue;
 		}
 
 		public Parameter()

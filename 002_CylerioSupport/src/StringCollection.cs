@@ -18,6 +18,14 @@ namespace Cylerio.Support
 			lastID = 0;
 		}
 
+		protected override void OnClear()
+		{
+			foreach(object value in List)
+				if(value is StringItem)
+					((StringItem)value).Changed -= new EventHandler(item_Changed);
+			base.OnClear();
+		}
+
 		protected override void OnClearComplete()
 		{
 			base.OnClearComplete ();
@@ -33,12 +41,16 @@ namespace Cylerio.Support
 		protected override void OnRemoveComplete(int index, object value)
 		{
 			base.OnRemoveComplete(index, value);
+			if(value is StringItem)
+				((StringItem)value).Changed -= new EventHandler(item_Changed);
 			RaiseChanged();		
 		}
 
 		protected override void OnSetComplete(int index, object oldValue, object newValue)
 		{
 			base.OnSetComplete (index, oldValue, newValue);		
+			if(oldValue is StringItem)
+				((StringItem)oldValue).Changed -= new EventHandler(item_Changed);
 			RaiseChanged();
 		}
 
@@ -52,8 +64,8 @@ namespace Cylerio.Support
 			{
         StringItem item = (StringItem)value;
 
-				// Unnumbered items take lastID. An explicit ID moves lastID past it, so IDs 3 then
-				// 1 leave lastID at 2, and the next new item reuses 2.
+				// Unnumbered items take lastID. An explicit ID moves lastID past it when it is not
+				// already past, so IDs 3 then 1 leave lastID at 4.
 				if(item.ID==-1)
 				{
           item.ID = lastID;
@@ -61,7 +73,7 @@ namespace Cylerio.Support
 				}
 				else
 				{
-          lastID = item.ID + 1;
+          lastID = Math.Max(lastID, item.ID + 1);
 				}
 
 				value = item;
@@ -69,9 +81,10 @@ namespace Cylerio.Support
 			}
 			catch(Exception ex)
 			{
-				// Failures, such as a value that isn't a StringItem, are logged and the insert is
-				// skipped.
+				// Failures, such as a value that isn't a StringItem, are logged and thrown on, so
+				// the insert is skipped.
 				Trace.AddException(ex);
+				throw;
 			}
 		}
 
@@ -87,7 +100,7 @@ namespace Cylerio.Support
 				}
 				else
 				{
-          lastID = item.ID + 1;
+          lastID = Math.Max(lastID, item.ID + 1);
 				}
 
         // Forwarding item changes lets one Changed subscription cover both the list and its items.

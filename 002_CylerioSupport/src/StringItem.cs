@@ -59,7 +59,7 @@ namespace Cylerio.Support
 
 		public override string ToString()
 		{
-      return id.ToString() + ": " + text;
+      return id.ToString() + ": " + (text == null ? "" : String.Join(", ", text));
 		}
 	}
 }

@@ -176,8 +176,8 @@ namespace Cylerio.Support
     /// <param name="value">Variable value</param>
 		public static void AddAssign(string variable, object value)
 		{
-			// A null value throws here.
-			Add(StackTrace,EventType.Assign,variable,value.ToString(),EventPriority.Low,null);
+			// A null value is logged as "".
+			Add(StackTrace,EventType.Assign,variable,Convert.ToString(value),EventPriority.Low,null);
 		}
 
     /// <summary>
@@ -278,13 +278,13 @@ namespace Cylerio.Support
 				// Each new element goes straight before the root closing tag. If that tag is
 				// missing, IndexOf returns -1, Insert throws, and the catch below drops the event.
 				int FLoc = temp.IndexOf("</TraceLog>");
-				StreamWriter sw = new StreamWriter(logpath);
-				// Only < and > are escaped. The Exception attribute is written only when it has
+				// &, <, > and " are escaped. The Exception attribute is written only when it has
 				// text.
 				if(r["Exception"].ToString().Length > 0)
-          temp = temp.Insert(FLoc,"  <Event Type=\"" + r["Type"].ToString().Replace("<","&lt;").Replace(">","&gt;")+"\" Message=\"" + r["Message"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" Comment=\"" + r["Comment"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" Priority=\"" + r["Priority"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" Location=\"" + r["Location"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" Time=\"" + DateTime.Parse(r["Time"].ToString()).ToString("s") + "\" Exception=\"" + r["Exception"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" />" + sw.NewLine);
+          temp = temp.Insert(FLoc,"  <Event Type=\"" + r["Type"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;")+"\" Message=\"" + r["Message"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" Comment=\"" + r["Comment"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" Priority=\"" + r["Priority"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" Location=\"" + r["Location"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" Time=\"" + DateTime.Parse(r["Time"].ToString()).ToString("s") + "\" Exception=\"" + r["Exception"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" />" + Environment.NewLine);
 				else
-          temp = temp.Insert(FLoc, "  <Event Type=\"" + r["Type"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" Message=\"" + r["Message"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" Comment=\"" + r["Comment"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" Priority=\"" + r["Priority"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" Location=\"" + r["Location"].ToString().Replace("<", "&lt;").Replace(">", "&gt;") + "\" Time=\"" + DateTime.Parse(r["Time"].ToString()).ToString("s") + "\" />" + sw.NewLine);
+          temp = temp.Insert(FLoc, "  <Event Type=\"" + r["Type"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" Message=\"" + r["Message"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" Comment=\"" + r["Comment"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" Priority=\"" + r["Priority"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" Location=\"" + r["Location"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;") + "\" Time=\"" + DateTime.Parse(r["Time"].ToString()).ToString("s") + "\" />" + Environment.NewLine);
+				StreamWriter sw = new StreamWriter(logpath);
 				sw.Close();
 
 				//Save to file
@@ -313,10 +313,12 @@ namespace Cylerio.Support
 				// With no file, Init starts a new log and false is returned.
 				if(File.Exists(Application.StartupPath+@"\Trace.logx"))
 				{
+					// The events are read into a copy of the columns that GetSchema built, ignoring the
+					// schema that Save wrote, so an unreadable file leaves the log in memory as it was.
+					DataSet read = TraceLog.Clone();
+					read.ReadXml(Application.StartupPath+@"\Trace.logx",XmlReadMode.IgnoreSchema);
 					TraceLog.Clear();
-					// The events are read into the columns that GetSchema built; the schema that Save
-					// wrote is ignored.
-					TraceLog.ReadXml(Application.StartupPath+@"\Trace.logx",XmlReadMode.IgnoreSchema);
+					TraceLog.Merge(read);
 					return true;
 				}
         else

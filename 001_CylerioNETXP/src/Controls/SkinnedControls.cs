@@ -59,10 +59,12 @@ namespace Cylerio.NETXP.Controls
 					int dx = (int)e.Graphics.VisibleClipBounds.Width;
 					int dy = (int)e.Graphics.VisibleClipBounds.Height;
 					// A clip smaller than the panel means only part is being repainted, so the
-					// theme is drawn just for the child that wholly contains that area.
+					// theme is drawn just for the child that wholly contains that area, or for the
+					// area itself when no child does.
 					if(ox != 0 || oy != 0 || dx != Width || dy != Height)
 					{
-						PaintChildrenBackground(e.Graphics, this, new Rectangle(ox, oy, dx, dy), 0, 0);
+						if(!PaintChildrenBackground(e.Graphics, this, new Rectangle(ox, oy, dx, dy), 0, 0))
+							ThemedPaintBackground(e.Graphics, ox, oy, dx, dy, 0, 0);
 					}
 					else
 					{
@@ -92,7 +94,8 @@ namespace Cylerio.NETXP.Controls
 					int dy = (int)e.Graphics.VisibleClipBounds.Height;
 					if(ox != 0 || oy != 0 || dx != Width || dy != Height)
 					{
-						PaintChildrenBackground(e.Graphics, this, new Rectangle(ox, oy, dx, dy), 0, 0);
+						if(!PaintChildrenBackground(e.Graphics, this, new Rectangle(ox, oy, dx, dy), 0, 0))
+							ThemedPaintBackground(e.Graphics, ox, oy, dx, dy, 0, 0);
 					}
 					else
 					{
@@ -104,10 +107,7 @@ namespace Cylerio.NETXP.Controls
 					
 				}
 			}
-			else
-			{
-				base.OnPaint(e);
-			}
+			base.OnPaint(e);
 		}
 
 		/// <summary>
