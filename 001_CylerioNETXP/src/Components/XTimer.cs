@@ -51,9 +51,8 @@ namespace Cylerio.NETXP.Components
 			// rather than 0.
 			Win32.QueryPerformanceCounter(ref time);
 			Process.GetCurrentProcess().PriorityClass = ProcessPriorityClass.Normal;
-			long tdif = time-begintime;
 			// Ticks to microseconds: 3,000 ticks at 1,000,000 Hz gives 3000.0.
-			return (tdif*1000000.0)/(double)frequency;
+			return ((time-begintime)*1000000.0)/frequency;
 		}
 	}
 }
