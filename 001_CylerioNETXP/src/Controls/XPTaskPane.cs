@@ -34,10 +34,10 @@ namespace Cylerio.NETXP.Controls
 				PlatformID p = Environment.OSVersion.Platform;
 				Version v = Environment.OSVersion.Version;
 				Version vReqd = new Version(5, 1, 2462, 0);
-				bool preVista = (v >= vReqd) && (p == PlatformID.Win32NT);
+				bool osSupportsThemes = (v >= vReqd) && (p == PlatformID.Win32NT);
 				bool bIsThemeActive = false;
 
-				if(preVista)
+				if(osSupportsThemes)
 				{
 					if((IsThemeActive() == 1) && 
 						(IsAppThemed() == 1) && 
