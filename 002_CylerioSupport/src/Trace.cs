@@ -131,8 +131,8 @@ namespace Cylerio.Support
 		{
       // The frame is kept in the shared static field, and the Add* helpers below pass it as their
       // location until the next call.
-      StackTrace = st.GetFrame(0).ToString();
-      Add(StackTrace, EventType.General, "Trace Event", "", EventPriority.Low, null);
+      LastLocation = st.GetFrame(0).ToString();
+      Add(LastLocation, EventType.General, "Trace Event", "", EventPriority.Low, null);
 		}
 
     /// <summary>
@@ -144,7 +144,7 @@ namespace Cylerio.Support
 		{
 			// The location is the last value recorded by Strace, or null if Strace was never
 			// called.
-			Add(StackTrace, EventType.General,message,comment,EventPriority.Low,null);
+			Add(LastLocation, EventType.General,message,comment,EventPriority.Low,null);
 		}
 
     /// <summary>
@@ -154,7 +154,7 @@ namespace Cylerio.Support
     /// <param name="parameters">The parameters associated with the action taken.</param>
 		public static void AddUserAction(string action, string parameters)
 		{
-			Add( StackTrace, EventType.UserAction,action,parameters,EventPriority.Low,null);
+			Add( LastLocation, EventType.UserAction,action,parameters,EventPriority.Low,null);
 		}
 
     /// <summary>
@@ -177,7 +177,7 @@ namespace Cylerio.Support
 		public static void AddAssign(string variable, object value)
 		{
 			// A null value is logged as "".
-			Add(StackTrace,EventType.Assign,variable,Convert.ToString(value),EventPriority.Low,null);
+			Add(LastLocation,EventType.Assign,variable,Convert.ToString(value),EventPriority.Low,null);
 		}
 
     /// <summary>
@@ -186,7 +186,7 @@ namespace Cylerio.Support
     /// <param name="condition">Loop condition.</param>
 		public static void AddLoop(string condition)
 		{
-			Add(StackTrace,EventType.Condition,"Loop",condition,EventPriority.Low,null);
+			Add(LastLocation,EventType.Condition,"Loop",condition,EventPriority.Low,null);
 		}
 
     /// <summary>
@@ -209,7 +209,7 @@ namespace Cylerio.Support
 			if(param_string.Length>0)
 				param_string = param_string.Remove(param_string.Length-1,1);
 
-			Add(StackTrace,EventType.Call,function,param_string,EventPriority.Low,null);
+			Add(LastLocation,EventType.Call,function,param_string,EventPriority.Low,null);
 		}
 
     /// <summary>
@@ -220,7 +220,7 @@ namespace Cylerio.Support
     /// <param name="priority">Error priority.</param>
 		public static void AddError(string message, string comment, EventPriority priority)
 		{
-			Add(StackTrace,EventType.Error,message,comment,priority,null);
+			Add(LastLocation,EventType.Error,message,comment,priority,null);
       Save();
 		}
 
@@ -232,7 +232,7 @@ namespace Cylerio.Support
     /// <example>Trace.AddCondition("if(i==298)",true);</example>
 		public static void AddCondition(string condition, bool result)
 		{
-			Add(StackTrace,EventType.Condition,condition,result.ToString(),EventPriority.Low,null);
+			Add(LastLocation,EventType.Condition,condition,result.ToString(),EventPriority.Low,null);
 		}
 
     /// <summary>
@@ -331,6 +331,6 @@ namespace Cylerio.Support
 			return false;
 		}
 
-    static string StackTrace;
+    static string LastLocation;
 	}
 }
