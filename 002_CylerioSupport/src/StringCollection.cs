@@ -76,8 +76,7 @@ namespace Cylerio.Support
           lastID = Math.Max(lastID, item.ID + 1);
 				}
 
-				value = item;
-				base.OnInsert (index, value);
+				base.OnInsert (index, item);
 			}
 			catch(Exception ex)
 			{
